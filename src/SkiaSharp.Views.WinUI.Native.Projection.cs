@@ -8,6 +8,19 @@ namespace WinRT
     {
         public nint Vftbl;
     }
+
+    internal class BaseActivationFactory
+    {
+        private readonly IObjectReference _IActivationFactory;
+
+        public BaseActivationFactory(string typeNamespace, string typeFullName)
+        {
+            _IActivationFactory = ActivationFactory.Get(typeFullName);
+        }
+
+        public IObjectReference _As(Guid iid) => _IActivationFactory.As(iid);
+        public I AsInterface<I>() => _IActivationFactory.AsInterface<I>();
+    }
 }
 namespace WinRT.Interop
 {
@@ -70,5 +83,85 @@ namespace SkiaSharp.Views.WinUI.Native
     {
         void AddSingle(global::Windows.Foundation.Collections.PropertySet propertySet, string key, float value);
         void AddSize(global::Windows.Foundation.Collections.PropertySet propertySet, string key, global::Windows.Foundation.Size value);
+    }
+}
+namespace ABI.SkiaSharp.Views.WinUI.Native
+{
+    [global::System.Runtime.InteropServices.Guid("AD49AAAC-E5AE-5198-AE13-6A7A864B586A")]
+    internal interface IBufferExtensionsStatics : global::SkiaSharp.Views.WinUI.Native.IBufferExtensionsStatics
+    {
+    }
+
+    public static class IBufferExtensionsStaticsMethods
+    {
+        public static Guid IID { get; } = new Guid("AD49AAAC-E5AE-5198-AE13-6A7A864B586A");
+
+        public static unsafe long GetByteBuffer(IObjectReference _obj, global::Windows.Storage.Streams.IBuffer buffer)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            ObjectReferenceValue __buffer = default;
+            long __retval = default;
+            try
+            {
+                __buffer = MarshalInterface<global::Windows.Storage.Streams.IBuffer>.CreateMarshaler2(buffer, global::ABI.Windows.Storage.Streams.IBufferMethods.IID);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr, long*, int>**)ThisPtr)[6](ThisPtr, MarshalInterface<global::Windows.Storage.Streams.IBuffer>.GetAbi(__buffer), &__retval));
+                GC.KeepAlive(_obj);
+                return __retval;
+            }
+            finally
+            {
+                MarshalInterface<global::Windows.Storage.Streams.IBuffer>.DisposeMarshaler(__buffer);
+            }
+        }
+    }
+
+    [global::System.Runtime.InteropServices.Guid("3180D60C-407E-58DE-A750-04412B985D28")]
+    internal interface IPropertySetExtensionsStatics : global::SkiaSharp.Views.WinUI.Native.IPropertySetExtensionsStatics
+    {
+    }
+
+    public static class IPropertySetExtensionsStaticsMethods
+    {
+        public static Guid IID { get; } = new Guid("3180D60C-407E-58DE-A750-04412B985D28");
+
+        public static unsafe void AddSingle(IObjectReference _obj, global::Windows.Foundation.Collections.PropertySet propertySet, string key, float value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            ObjectReferenceValue __propertySet = default;
+            try
+            {
+                __propertySet = global::ABI.Windows.Foundation.Collections.PropertySet.CreateMarshaler2(propertySet);
+                MarshalString.Pinnable __key = new(key);
+                fixed (void* ___key = __key)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr, IntPtr, float, int>**)ThisPtr)[6](ThisPtr, MarshalInspectable<object>.GetAbi(__propertySet), MarshalString.GetAbi(ref __key), value));
+                    GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                MarshalInspectable<object>.DisposeMarshaler(__propertySet);
+            }
+        }
+
+        public static unsafe void AddSize(IObjectReference _obj, global::Windows.Foundation.Collections.PropertySet propertySet, string key, global::Windows.Foundation.Size value)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            ObjectReferenceValue __propertySet = default;
+            try
+            {
+                __propertySet = global::ABI.Windows.Foundation.Collections.PropertySet.CreateMarshaler2(propertySet);
+                MarshalString.Pinnable __key = new(key);
+                fixed (void* ___key = __key)
+                {
+                    global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr, IntPtr, global::Windows.Foundation.Size, int>**)ThisPtr)[7](ThisPtr, MarshalInspectable<object>.GetAbi(__propertySet), MarshalString.GetAbi(ref __key), value));
+                    GC.KeepAlive(_obj);
+                }
+            }
+            finally
+            {
+                MarshalInspectable<object>.DisposeMarshaler(__propertySet);
+            }
+        }
     }
 }
