@@ -1,12 +1,13 @@
 // Stand-in for SkiaSharp.Views.WinUI.Native.dll off Windows: its BufferExtensions activation factory, for ActivationFactory.ActivationHandler.
 using System;
 using System.Runtime.InteropServices;
+using WinRT.Interop;
 
 namespace Stubs;
 
 public static unsafe class NativeComponent
 {
-    static readonly Guid[] FactoryIids = { new("00000000-0000-0000-C000-000000000046"), new("AF86E2E0-B12D-4C6A-9C5A-D7AA65101E90"), new("94EA2B94-E9CC-49E0-C0FF-EE64CA8F5B90"), new("00000035-0000-0000-C000-000000000046"), new("AD49AAAC-E5AE-5198-AE13-6A7A864B586A") };
+    static readonly Guid[] FactoryIids = { new("00000000-0000-0000-C000-000000000046"), new("AF86E2E0-B12D-4C6A-9C5A-D7AA65101E90"), typeof(IAgileObject).GUID, typeof(IActivationFactory).GUID, ABI.SkiaSharp.Views.WinUI.Native.IBufferExtensionsStaticsMethods.IID };
     static readonly Guid IBufferByteAccess = new("905A0FEF-BC53-11DF-8C49-001E4FC686DA");
     static readonly IntPtr BufferExtensionsFactory = CreateFactory();
 
